@@ -45,11 +45,9 @@ public class Class1_Accessor : BaseShadow
     [ShadowingAttribute("Initialize@0")]
     public void Initialize()
     {
-        Type[] paramTypes0 = new Type[0];
-        object[] paramValues0 = new object[0];
         // The empty type array selects the parameterless overload; without it the lookup could
         // match a different Initialize.
-        m_privateObject.Invoke("Initialize", paramTypes0, paramValues0);
+        m_privateObject.Invoke("Initialize", new Type[0], new object[0]);
     }
     
     /// <summary>
